@@ -27,11 +27,15 @@ namespace Microsoft.EnterpriseManagement.UI.WpfControls
 		{
 			EnterpriseManagementGroup group = FrameworkServices.GetService<IManagementGroupSession>().ManagementGroup;
 			List<EnterpriseManagementObject> objects = group.EntityObjects.All.FindAll(managementObject => managementObject.Class.Id == this.classId);
-			for (int i = 0; i < objects.Count; i++)
+			List<object> ids = objects.ConvertAll(managementObject =>
 			{
 				object id;
-				objects[i].Values.TryGetValue("Id", out id);
-				Console.WriteLine("{0}: {1}", i + 1, id);
+				managementObject.Values.TryGetValue("Id", out id);
+				return id;
+			});
+			for (int i = 0; i < objects.Count; i++)
+			{
+				Console.WriteLine("{0}: {1}", i + 1, ids[i]);
 			}
 			Console.Write("Number of the object: ");
 			int number;
@@ -39,12 +43,9 @@ namespace Microsoft.EnterpriseManagement.UI.WpfControls
 			{
 				return false;
 			}
-			EnterpriseManagementObject picked = objects[number - 1];
 			DataItem item = new DataItem();
-			item.Values["$Id$"] = picked.Id;
-			object pickedId;
-			picked.Values.TryGetValue("Id", out pickedId);
-			item.Values["Id"] = pickedId;
+			item.Values["$Id$"] = objects[number - 1].Id;
+			item.Values["Id"] = ids[number - 1];
 			this.PickedInstances.Add(item);
 			return true;
 		}
