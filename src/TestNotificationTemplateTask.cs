@@ -25,7 +25,6 @@ namespace obsaLin.NotificationTemplateTester
 				{
 					ManagementPackObjectTemplate ManagementPackObjectTemplate = MG.Templates.GetObjectTemplate((Guid)node["Id"]);
 					ManagementPack ManagementPack = ManagementPackObjectTemplate.GetManagementPack();
-					string ThreeLetterWindowsLanguageName = ManagementPackObjectTemplate.ManagementGroup.ConnectionSettings.ThreeLetterWindowsLanguageName;
 					CultureInfo UICulture = UIThreadFactory.UserCulture ?? UIThreadFactory.CurrentUICulture;
 					CreatableEnterpriseManagementObject CreatableEnterpriseManagementObject = new CreatableEnterpriseManagementObject(this.MG, ManagementPackObjectTemplate);
 					String StringBody = (String)CreatableEnterpriseManagementObject[Constants.System_Notification_Template_Property_Content_Reference].Value;

@@ -1,5 +1,4 @@
 // Stand-in for the Service Manager SDK's management pack types (Microsoft.EnterpriseManagement.Configuration); not Microsoft's code.
-using Microsoft.EnterpriseManagement.EnterpriseManagementFramework;
 using System;
 using System.Collections.Generic;
 
@@ -33,8 +32,6 @@ namespace Microsoft.EnterpriseManagement.Configuration
 		public Guid Id { get; } = Guid.NewGuid();
 
 		public string DisplayName { get; set; }
-
-		public EnterpriseManagementGroup ManagementGroup { get; internal set; }
 
 		// The values that the template sets, keyed by the property's Guid.
 		public IDictionary<Guid, object> Values { get; } = new Dictionary<Guid, object>();

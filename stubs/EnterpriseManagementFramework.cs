@@ -3,7 +3,6 @@ using Microsoft.EnterpriseManagement.Common;
 using Microsoft.EnterpriseManagement.Configuration;
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 
 namespace Microsoft.EnterpriseManagement.EnterpriseManagementFramework
 {
@@ -15,8 +14,6 @@ namespace Microsoft.EnterpriseManagement.EnterpriseManagementFramework
 	public class EnterpriseManagementGroup
 	{
 		internal readonly List<ManagementPackClass> Classes = new List<ManagementPackClass>();
-
-		public ConnectionSettings ConnectionSettings { get; } = new ConnectionSettings();
 
 		public TemplateStore Templates { get; } = new TemplateStore();
 
@@ -34,14 +31,8 @@ namespace Microsoft.EnterpriseManagement.EnterpriseManagementFramework
 
 		public void AddTemplate(ManagementPackObjectTemplate template)
 		{
-			template.ManagementGroup = this;
 			this.Templates.All.Add(template);
 		}
-	}
-
-	public class ConnectionSettings
-	{
-		public string ThreeLetterWindowsLanguageName { get; } = CultureInfo.CurrentUICulture.ThreeLetterWindowsLanguageName;
 	}
 
 	public class TemplateStore
