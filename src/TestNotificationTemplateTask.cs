@@ -41,9 +41,9 @@ namespace obsaLin.NotificationTemplateTester
 							SubjectDocument.AppendChild(SubjectRoot);
 							SubjectRoot.InnerXml = AdjustXml(StringSubject);
 							XmlDocument BodyDocument = new XmlDocument();
-							SubjectRoot = BodyDocument.CreateElement(Constants.Root);
-							BodyDocument.AppendChild(SubjectRoot);
-							SubjectRoot.InnerXml = AdjustXml(StringBody);
+							XmlElement BodyRoot = BodyDocument.CreateElement(Constants.Root);
+							BodyDocument.AppendChild(BodyRoot);
+							BodyRoot.InnerXml = AdjustXml(StringBody);
 							string StringLocalizedSubject = string.Empty;
 							XmlElement LocaleSubjectContent = GetLocalizedContent(UICulture, SubjectDocument);
 							if (LocaleSubjectContent != null)
